@@ -104,9 +104,9 @@ public static class Physics2D
     // Touches the box (size about position) of an object on a layer in the mask?
     public static bool OverlapCircle(Vector2 point, float radius, LayerMask layerMask) =>
         SceneManager.objects.Any(o => (layerMask.value & 1 << o.layer) != 0
-            && Gap(point.x - o.transform.position.x, o.size.x) + Gap(point.y - o.transform.position.y, o.size.y) <= radius * radius);
+            && SquaredGap(point.x - o.transform.position.x, o.size.x) + SquaredGap(point.y - o.transform.position.y, o.size.y) <= radius * radius);
 
-    static float Gap(float d, float size) => MathF.Pow(Math.Max(Math.Abs(d) - size / 2, 0), 2);
+    static float SquaredGap(float d, float size) => MathF.Pow(Math.Max(Math.Abs(d) - size / 2, 0), 2);
 }
 
 public static class Input
